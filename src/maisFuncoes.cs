@@ -50,9 +50,9 @@ namespace Ativação_SAT
             // Both radio buttons sit in groupBox2, so exactly one is checked. Ethernet starts
             // checked, so the Serial branch runs only after the user picks it.
             if(rdbEther.Checked)
-                objFuncoes.brasatorHabilitarInterfaceUSBEthernet();
+                objFuncoes.swedaHabilitarInterfaceUSBEthernet();
             else
-                objFuncoes.brasatorHabilitarInterfaceUSBSerial();
+                objFuncoes.swedaHabilitarInterfaceUSBSerial();
                 
             // The switch completes only after the device is power-cycled, so both the dialog and
             // the log say so.

@@ -79,13 +79,13 @@ namespace Ativação_SAT.SAT
         /// A missing library or export throws DllNotFoundException or EntryPointNotFoundException
         /// on first call.
         /// </summary>
-        public override void brasatorHabilitarInterfaceUSBEthernet()
+        public override void swedaHabilitarInterfaceUSBEthernet()
         {
             LoadLibrary.brasatorHabilitarInterfaceUSBEthernet();
             
         }
 
-        public override void brasatorHabilitarInterfaceUSBSerial()
+        public override void swedaHabilitarInterfaceUSBSerial()
         {
             LoadLibrary.brasatorHabilitarInterfaceUSBSerial();
         }

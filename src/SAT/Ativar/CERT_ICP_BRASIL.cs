@@ -1,5 +1,4 @@
 using System;
-using Ativação_SAT.SAT.Faturamento;
 using Ativação_SAT.SAT.StatusSAT;
 
 namespace Ativação_SAT.SAT.Ativar

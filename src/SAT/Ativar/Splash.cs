@@ -1,6 +1,5 @@
 using System;
 using System.Net.NetworkInformation;
-using Ativação_SAT.SAT.Faturamento;
 using Ativação_SAT.SAT.StatusSAT;
 
 namespace Ativação_SAT.SAT.Ativar

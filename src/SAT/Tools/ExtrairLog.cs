@@ -3,7 +3,6 @@ using Ativação_SAT;
 using Ativação_SAT.SAT.StatusSAT;
 using Ativação_SAT.SAT.Rede;
 using Ativação_SAT.SAT.Ativar;
-using Ativação_SAT.SAT.Faturamento;
 using Ativação_SAT.SAT.Tools;
 
 namespace Ativação_SAT.SAT.Tools

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using Ativação_SAT.SAT.StatusSAT;
-using Ativação_SAT.SAT.Faturamento;
 
 namespace Ativação_SAT.SAT.Tools
 {
