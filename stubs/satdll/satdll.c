@@ -11,6 +11,7 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <sys/stat.h>
 #include <sys/time.h>
 #include <time.h>
 #include <unistd.h>
@@ -377,15 +378,15 @@ const char *ConsultarStatusOperacional(int sessao, const char *cod)
     inicio("ConsultarStatusOperacional");
     if (!codigo_ok(cod))
         return responder(sessao, "10001", "Código de ativação inválido", NULL);
-    size_t usada = 0;
-    free(ler_arquivo(ARQ_SESSOES, &usada));
+    struct stat sessoes;
+    unsigned long usada = stat(ARQ_SESSOES, &sessoes) == 0 ? (unsigned long)sessoes.st_size : 0;
     long n = atol(obter("serie"));
     Texto t = {0};
     tx_printf(&t, "|%s|%s|%s|00:1B:%02lX:%02lX:%02lX:%02lX|%s|%s|%s|%s|%s|ALTO|4194304 KB|%lu KB",
               obter("serie"), *obter("tipoLan") ? obter("tipoLan") : "DHCP", obter("lanIP"),
               n >> 24 & 255, n >> 16 & 255, n >> 8 & 255, n & 255,
               obter("lanMask"), obter("lanGW"), obter("lanDNS1"), obter("lanDNS2"),
-              *obter("tipoLan") ? "CONECTADO" : "NAO CONFIGURADO", (unsigned long)(usada / 1024));
+              *obter("tipoLan") ? "CONECTADO" : "NAO CONFIGURADO", usada / 1024);
     tx_printf(&t, "|%s|01.00.%02d|0.07|%s|%s|%s|%s|%s|%s|%s|%s",
               agora("%Y%m%d%H%M%S", 0), atoi(obter("versao")), obter("ultimacfe"), obter("primeiracfe"),
               obter("ultimacfe"), obter("dataultimacfe"), obter("ultimacomunicacao"),
