@@ -76,7 +76,7 @@ namespace Ativação_SAT
                 // Activation uses the default code from Splash.getAtivacaoPadrao(), not codAt.
                 // codAt is only set on the device later, in splashTrocaAtiv.
                 string aux = SAT_Utils.ExecutarFunction<string>(() => ativa.Ativar_SAT(tipo_certficado, Splash.getAtivacaoPadrao(), txtCNPJ, UF), codAt, 0);
-                resposta = SAT_Utils.Sep_Delimitador('|', 1, aux);
+                resposta = SAT_Utils.Sep_Delimitador('|', 1, SAT_Utils.Sep_Delimitador('@', 1, aux));
                 logger.logDebug("Função de ativação devolveu: " + resposta);
                 // The text after '@' is the device reply. The text before it is the log read
                 // below.

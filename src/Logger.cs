@@ -68,10 +68,9 @@ namespace Ativação_SAT
                 string conf = File.ReadAllText("Ativacao_config.ini");
                 int cfg;
                 int posEq = conf.IndexOf("=");
-                // Reads from the first '=' to the next line break, and TryParse tolerates the
-                // spaces and the \r that WriteAllLines leaves. With no line break after '=',
-                // Substring throws.
-                int posBreak = conf.Substring(posEq + 1).IndexOf("\n");
+                // Reads from the first '=' to the next line break, or to the end of the file, and
+                // TryParse tolerates the spaces and the \r that WriteAllLines leaves.
+                int posBreak = (conf + "\n").Substring(posEq + 1).IndexOf("\n");
                 if (Int32.TryParse(conf.Substring(posEq + 1, posBreak), out cfg))
                 {
                     this.logLevel = cfg;

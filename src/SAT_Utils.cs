@@ -383,10 +383,10 @@ namespace Ativação_SAT
             // polls with no pause or attempt limit until the 08000 check matches satLigado.
             while (start != satLigado)
             {
-                // ExecutarFunction returns the formatted text, "@", then the raw reply. Field 1
-                // still lands on the raw return code as long as the formatted text holds no '|'.
+                // ExecutarFunction returns the formatted text, "@", then the raw reply, whose field
+                // 1 is the return code.
                 var resposta_sat = SAT_Utils.ExecutarFunction<string>(() => statusSAT.ConsultarSAT());
-                if (SAT_Utils.Sep_Delimitador('|', 1, resposta_sat).Equals("08000"))
+                if (SAT_Utils.Sep_Delimitador('|', 1, SAT_Utils.Sep_Delimitador('@', 1, resposta_sat)).Equals("08000"))
                     start = true;
                 else
                     start = false;

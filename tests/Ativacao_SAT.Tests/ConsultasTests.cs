@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Text;
 using Ativação_SAT;
 using Ativação_SAT.SAT.StatusSAT;
@@ -60,6 +61,8 @@ namespace Ativacao_SAT.Tests
                 string saida = Telas.Executar(tela, "btnConsultarSessao");
                 Assert.Contains("N° Sessão...........: " + sessao, saida);
                 Assert.Matches("Chave Consulta: CFe\\d{44}", saida);
+                // The query is kept under a session of its own, not under the one it looks up.
+                Assert.Single(File.ReadAllLines("SATDLL.sessoes"), linha => linha.StartsWith(sessao + "|"));
 
                 Telas.Escrever(tela, "txtCodAtivacao", "outrocodigo1");
                 Assert.Contains("11001", Telas.Executar(tela, "btnConsultarSessao"));

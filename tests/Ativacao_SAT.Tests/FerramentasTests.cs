@@ -52,6 +52,14 @@ namespace Ativacao_SAT.Tests
         }
 
         [Fact]
+        public void NivelDoLogSemQuebraDeLinhaNoFim()
+        {
+            File.WriteAllText("Ativacao_config.ini", "[ATIVACAO SAT]\nLOG = 2");
+            new Logger("Teste").logInfo("nível lido");
+            Assert.Contains("Teste: nível lido", File.ReadAllText(Directory.GetFiles(".", "LOG-*.log")[0]));
+        }
+
+        [Fact]
         public void AtualizarSobeAVersao()
         {
             using (Form1 tela = Telas.AbrirAtivado())
