@@ -69,7 +69,7 @@ namespace Ativação_SAT
                 SAT_Utils.VerificaCod_Ativacao(codAt, codConfAt);
                 //Converte o certificado e a UF para os valores dos enums
                 tipo_certficado = (int)System.Enum.Parse(typeof(AtivarSAT.Certificados), this.cmbCert);
-                UF = (int)System.Enum.Parse(typeof(AtivarSAT.Cidades), cmbUF);
+                UF = (int)System.Enum.Parse(typeof(AtivarSAT.Estados), cmbUF);
                 Utils.Valida_CNPJ(txtCNPJ);
                 logger.logDebug("Verificou CódAtiv, certificado, UF e CNPJ.");
                 logger.logInfo("Tentativa de ativação com código padrão.");

@@ -17,7 +17,7 @@ namespace Ativação_SAT
             InitializeComponent();
             lblInterface.Text = new Funcoes_SAT().TipoInterface();
             cmbCert.Items.AddRange(Enum.GetNames(typeof(AtivarSAT.Certificados)));
-            cmbUF.Items.AddRange(Enum.GetNames(typeof(AtivarSAT.Cidades)));
+            cmbUF.Items.AddRange(Enum.GetNames(typeof(AtivarSAT.Estados)));
             cmbCert.SelectedIndex = 0;
             cmbUF.SelectedIndex = 0;
             cmbTipoInter.SelectedIndex = 0;

@@ -25,7 +25,7 @@ namespace Ativação_SAT
         /// <summary>
         /// getEEEE searches for this exact text, so it must match what ParseRespSAT writes.
         /// </summary>
-        private static readonly string labelnSessao = "\nEEEEE...............: ";
+        private static readonly string labelEEEEE = "\nEEEEE...............: ";
 
         public static string getCodAtivacao()
         {
@@ -76,7 +76,7 @@ namespace Ativação_SAT
                 string indice_1 = Sep_Delimitador('|', 1, resp_sat);
                 list.Add("N° Sessão...........: " + Sep_Delimitador('|', 0, resp_sat));
 
-                list.Add(labelnSessao + indice_1);
+                list.Add(labelEEEEE + indice_1);
 
                 // Contains is not a prefix test: any code holding 060 or 070 anywhere is read as
                 // having the extra CCCC field at index 2.
@@ -206,17 +206,17 @@ namespace Ativação_SAT
         }//end Verificar_Codigo_Ativacao_ComMensagem
 
         /// <summary>
-        /// arq is the content and arq64_sat the name prefix. The name ends in yyyyMMdd_HHmmss, so
-        /// two saves in one second get the same name. Empty content writes nothing.
+        /// The file name is prefixo followed by yyyyMMdd_HHmmss, so two saves in one second get
+        /// the same name. Empty content writes nothing.
         /// </summary>
-        public static void Grava_arq(string arq, string arq64_sat)
+        public static void Grava_arq(string conteudo, string prefixo)
         {
             try
             {
-                if (arq != "")
+                if (conteudo != "")
                 {
 
-                    FileIO.GerarArqTXT(arq64_sat + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".txt", arq);
+                    FileIO.GerarArqTXT(prefixo + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".txt", conteudo);
 
                 }
             }
@@ -327,8 +327,8 @@ namespace Ativação_SAT
         /// </summary>
         public static string getEEEE(string ret)
         {
-            int idx = ret.IndexOf(labelnSessao);
-            return ret.Substring(idx + labelnSessao.Length, 5);
+            int idx = ret.IndexOf(labelEEEEE);
+            return ret.Substring(idx + labelEEEEE.Length, 5);
         }
 
         /// <summary>
@@ -377,22 +377,22 @@ namespace Ativação_SAT
             
             logger.logDebug("Esperando SAT entrar na condição especificada, satligado = " + satLigado.ToString());
             Ativação_SAT.SAT.StatusSAT.Status statusSAT = new Ativação_SAT.SAT.StatusSAT.Status();
-            bool start = !satLigado;
+            bool ligado = !satLigado;
             
-            // start begins as the opposite of satLigado so the loop polls at least once. It then
+            // ligado begins as the opposite of satLigado so the loop polls at least once. It then
             // polls with no pause or attempt limit until the 08000 check matches satLigado.
-            while (start != satLigado)
+            while (ligado != satLigado)
             {
                 // ExecutarFunction returns the formatted text, "@", then the raw reply, whose field
                 // 1 is the return code.
                 var resposta_sat = SAT_Utils.ExecutarFunction<string>(() => statusSAT.ConsultarSAT());
                 if (SAT_Utils.Sep_Delimitador('|', 1, SAT_Utils.Sep_Delimitador('@', 1, resposta_sat)).Equals("08000"))
-                    start = true;
+                    ligado = true;
                 else
-                    start = false;
+                    ligado = false;
             }
 
-            logger.logDebug("Status do sat satLigado = " + start.ToString());
+            logger.logDebug("Status do sat satLigado = " + ligado.ToString());
         }
     }//end class
 }//end namespace

@@ -27,7 +27,7 @@ namespace Ativacao_SAT.Tests
         public void IcpBrasilGravaOCSREAceitaOCertificado()
         {
             AtivarSAT ativa = new AtivarSAT();
-            string resposta = SAT_Utils.ExecutarFunction<string>(() => ativa.Ativar_SAT((int)AtivarSAT.Certificados.ICP_BRASIL, Splash.getAtivacaoPadrao(), Telas.CnpjContribuinte, (int)AtivarSAT.Cidades.SP));
+            string resposta = SAT_Utils.ExecutarFunction<string>(() => ativa.Ativar_SAT((int)AtivarSAT.Certificados.ICP_BRASIL, Splash.getAtivacaoPadrao(), Telas.CnpjContribuinte, (int)AtivarSAT.Estados.SP));
             ativa.setReplySAT(SAT_Utils.Sep_Delimitador('@', 1, resposta));
             Assert.StartsWith("Arquivo CSR.pem salvo", ativa.saveCSR());
             Assert.Contains("-----BEGIN CERTIFICATE REQUEST-----", File.ReadAllText("CSR.pem"));

@@ -22,7 +22,7 @@ namespace Ativação_SAT.SAT.Ativar
          /// <summary>
          /// Values are the numeric state codes passed as cUf.
          /// </summary>
-         public enum Cidades {
+         public enum Estados {
             AC = 12,
             AL = 27,
             AM = 13,
