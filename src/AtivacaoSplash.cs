@@ -137,12 +137,12 @@ namespace Ativação_SAT
 
         private void getCenterPos()
         {
-            // Requires an open form named "Form1". If there is none, the cast yields null and
-            // reading Top throws.
-            Form Parent = Application.OpenForms["Form1"];
+            // Requires an open form named "Form1". If there is none, principal is null and reading
+            // Top throws.
+            Form principal = Application.OpenForms["Form1"];
             // Example: parent Top 100, Height 600 and splash Height 180 give 100 + 300 - 90 = 310.
-            Top = ((Form1)Parent).Top + ((Form1)Parent).Height / 2 - Height / 2;
-            Left = ((Form1)Parent).Left + ((Form1)Parent).Width / 2 - Width / 2;
+            Top = principal.Top + principal.Height / 2 - Height / 2;
+            Left = principal.Left + principal.Width / 2 - Width / 2;
         }
 
         public bool evaluateError()

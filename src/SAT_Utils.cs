@@ -167,7 +167,6 @@ namespace Ativação_SAT
                 throw new Exception("O código de ativação menor que o permitido, o minimo são 8 caracteres.");
             else if (senha1.Length > 32)
                 throw new Exception("O código de ativação maior que o permitido, o máximo são 32 caracteres.");
-            validaCodAtiv.IsMatch(senha1);
             if (!validaCodAtiv.IsMatch(senha1))
                 throw new Exception("O código de ativação contem caracteres não permitido.");
 
@@ -376,7 +375,7 @@ namespace Ativação_SAT
         {
             
             logger.logDebug("Esperando SAT entrar na condição especificada, satligado = " + satLigado.ToString());
-            Ativação_SAT.SAT.StatusSAT.Status statusSAT = new Ativação_SAT.SAT.StatusSAT.Status();
+            Status statusSAT = new Status();
             bool ligado = !satLigado;
             
             // ligado begins as the opposite of satLigado so the loop polls at least once. It then

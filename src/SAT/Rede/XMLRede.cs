@@ -19,11 +19,8 @@ namespace Ativação_SAT.SAT.Rede
            
             try {
                 SerializerClassXML serializer = new SerializerClassXML();
-                config config = new config();
 
-                config = cfg;
-
-                serializer.SerializeToXmlFile<config>(config, "configRede.xml");
+                serializer.SerializeToXmlFile<config>(cfg, "configRede.xml");
                 return FileIO.LerArqTxt("configRede.xml");
             }
             catch(Exception e) {throw new Exception(e.Message); }
@@ -46,7 +43,7 @@ namespace Ativação_SAT.SAT.Rede
                     throw new Exception("O arquivo de configuração não existe, o arquivo foi excluído ou você ainda não fez nenhuma configuração.\nEssa função só irá funcionar depois da primeira configuração.");
                 }
 
-                config = (config)serializer.DesserializeXML<config>(config, "configRede.xml");
+                config = serializer.DesserializeXML<config>(config, "configRede.xml");
                 return config;
 
             }

@@ -131,7 +131,7 @@ namespace Ativação_SAT.SAT.Tools
                 {
                     // Field 5 carries the returned CFe XML, which getMessageSAT64 decodes; fields
                     // 6, 7 and 8 hold the timestamp, document number and lookup key.
-                    String rsp_xml = SAT_Utils.getMessageSAT64(5, ret.ToString());
+                    String rsp_xml = SAT_Utils.getMessageSAT64(5, ret);
                     teste.Append("\n\n\n" + Utils.spaceWhiteEnd("TimeStamp") + Utils.formatDataHoraSAT(SAT_Utils.Sep_Delimitador('|', 6, ret)));
                     teste.Append("\n\n" + Utils.spaceWhiteEnd("N° DOC") + SAT_Utils.Sep_Delimitador('|', 7, ret));
                     teste.Append("\n\n" + Utils.spaceWhiteEnd("Chave Consulta") + SAT_Utils.Sep_Delimitador('|', 8, ret));
