@@ -27,13 +27,12 @@ namespace Ativação_SAT
             SAT.USBDeviceInfo objDados = new SAT.USBDeviceInfo();
             int retorno = objDados.GetTypeNameSAT();
 
-            // 1 means USB/Ethernet and 2 means USB/Serial; any other return value gets the
-            // undetermined message.
-            if(retorno == 1)
+            // Any value other than the two interfaces gets the undetermined message.
+            if(retorno == (int)SAT.Funcoes_SAT.SAT.SATETHERNET)
             {
                 txtLog.Text = "SAT configurado para USB/Ethernet.";
             }
-            else if(retorno == 2)
+            else if(retorno == (int)SAT.Funcoes_SAT.SAT.SATSERIAL)
             {
                 txtLog.Text = "SAT configurado para USB/Serial.";
             }

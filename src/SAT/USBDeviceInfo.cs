@@ -120,11 +120,11 @@ namespace Ativação_SAT.SAT
                     {
                         if (device.Description == "ELMO GMAS" && device.PnpDeviceID.Contains("VID_0525") && device.PnpDeviceID.Contains("PID_A4A7"))
                         {
-                            return 2; 
+                            return (int)Funcoes_SAT.SAT.SATSERIAL;
                         }
                         else if (device.Description == "SAT Sweda" && device.PnpDeviceID != null)
                         {
-                            return 1;
+                            return (int)Funcoes_SAT.SAT.SATETHERNET;
                         }
                         else if (device.Description == "S@T")
                         {
